@@ -132,7 +132,7 @@ public class Missions : MonoBehaviour {
 			Load ();
 		}
 		
-		check=true;
+		check=asyncvar!=null;
 		}
 	}
 	IEnumerator Load (){
