@@ -42,9 +42,6 @@ namespace UnityEngine {
 		public static float Dot (Vector3 a, Vector3 b) {
 			return N.Vector3.Dot (a.n, b.n);
 		}
-		public override string ToString () {
-			return "(" + x + ", " + y + ", " + z + ")";
-		}
 	}
 
 	public struct Quaternion {

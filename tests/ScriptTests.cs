@@ -7,7 +7,9 @@ using Xunit;
 /// <summary>The scripts on objects of scenes that the host does not build, run from their messages.</summary>
 public class ScriptTests : EngineTest {
 	static void Near (Vector3 expected, Vector3 actual) {
-		Assert.True (Vector3.Distance (expected, actual) < 1e-2f, "expected " + expected + ", got " + actual);
+		Assert.Equal (expected.x, actual.x, 0.01f);
+		Assert.Equal (expected.y, actual.y, 0.01f);
+		Assert.Equal (expected.z, actual.z, 0.01f);
 	}
 
 	static GameObject At (string name, Vector3 position, string tag = "Untagged") {
