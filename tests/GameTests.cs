@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 using Xunit;
 
 /// <summary>The game's own classes that were missing, through the scripts that use them.</summary>
@@ -13,10 +12,6 @@ public class GameTests : EngineTest {
 		var g = new GameObject (name);
 		g.SetActive (false);
 		return g;
-	}
-
-	static Text Label () {
-		return new GameObject ("text").AddComponent<Text> ();
 	}
 
 	/// <summary>A level's controller and dialogs, a Timer with two seconds left, and a Player with ten missiles.</summary>
@@ -46,8 +41,7 @@ public class GameTests : EngineTest {
 			timer.timeleft = 2;
 			more?.Invoke ();
 		});
-		Application.LoadLevel (name);
-		Engine.RunFrame (0.02f);
+		Load (name);
 	}
 
 	[Fact]

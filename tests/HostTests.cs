@@ -9,12 +9,6 @@ public class HostTests : EngineTest {
 			Program.Do (line);
 	}
 
-	static void Open (string scene) {
-		Program.Start ();
-		Application.LoadLevel (scene);
-		Do ("wait 0.02");
-	}
-
 	static GameObject Shown (string name) {
 		return GameObject.Find (name);
 	}

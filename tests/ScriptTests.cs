@@ -22,11 +22,6 @@ public class ScriptTests : EngineTest {
 		SceneManager.AddScene (name, build ?? (() => { }));
 	}
 
-	static void Load (string name) {
-		Application.LoadLevel (name);
-		Engine.RunFrame (0.02f);
-	}
-
 	[Fact]
 	public void HeliActivationSwitchesTheEnemyOnOnceThePlayerComesWithinReach () {
 		GameObject player = At ("Player", new Vector3 (0, 0, 150), "Player");
@@ -286,9 +281,9 @@ public class ScriptTests : EngineTest {
 		tiger = new GameObject ("Tiger");
 		cobra = new GameObject ("Cobra");
 		hind = new GameObject ("Hind");
-		store.text = new GameObject ("text").AddComponent<Text> ();
-		store.DollarText = new GameObject ("DollarText").AddComponent<Text> ();
-		store.Price = new GameObject ("Price").AddComponent<Text> ();
+		store.text = Label ();
+		store.DollarText = Label ();
+		store.Price = Label ();
 		store.Price.text = "Price: ";
 		Engine.RunFrame (0.02f);
 		return store;
@@ -338,7 +333,7 @@ public class ScriptTests : EngineTest {
 
 	[Fact]
 	public void TimerShowsMinutesAndSeconds () {
-		Text text = new GameObject ("time").AddComponent<Text> ();
+		Text text = Label ();
 		Timer timer = new GameObject ("Timer").AddComponent<Timer> ();
 		timer.timer = text;
 		timer.timeleft = 75.5f;
@@ -350,9 +345,7 @@ public class ScriptTests : EngineTest {
 
 	[Fact]
 	public void Level4RunningOutWakesTheEnemyHelicopterThenEndsInGameOver () {
-		Program.Start ();
-		Application.LoadLevel ("level4");
-		Program.Do ("wait 0.02");
+		Open ("level4");
 		Timer.instance.timeleft = 2;
 		GameObject enemy = GameObject.Find ("Helicopter_1A");
 		Run (0.9f);
