@@ -78,13 +78,17 @@ public static class Program {
 		}
 	}
 
-	/// <summary>The game's missile is made beside the target, started, and the collision delivered as the physics engine would.</summary>
+	/// <summary>The Player's launcher fires, where it has one; the game's missile is made beside the target, started, and the collision delivered as the physics engine would.</summary>
 	static void Hit (string name) {
 		GameObject target = GameObject.Find (name);
 		if (target == null) {
 			Console.WriteLine ("no active object " + name);
 			return;
 		}
+		GameObject player = GameObject.FindGameObjectWithTag ("Player");
+		WeaponLauncher launcher = player != null ? player.GetComponentInChildren<WeaponLauncher> () : null;
+		if (launcher != null)
+			launcher.Shoot ();
 		var explosion = new GameObject ("Explosion");
 		explosion.SetActive (false);
 		missile m = new GameObject ("Missile").AddComponent<missile> ();

@@ -257,7 +257,10 @@ public class HostTests : EngineTest {
 		Assert.Equal ("1000 $", Text ("PreviousCash"));
 		int reward = int.Parse (Text ("MissionReward").TrimEnd ('$', ' '));
 		Assert.InRange (reward, 30000, 49999);
-		Assert.Equal (1000 + reward, PlayerPrefs.GetInt ("cash"));
+		int used = 3 * GameObject.FindGameObjectWithTag ("Player").GetComponent<AmmoUsedCost> ().MissilePrice;
+		Assert.Equal (used + " $", Text ("AmmoUsed"));
+		Assert.Equal (1000 - used + reward, PlayerPrefs.GetInt ("cash"));
+		Assert.Equal (1000 - used + reward + " $", Text ("TotalCash"));
 		Assert.Equal (2, PlayerPrefs.GetInt ("Unlockedmissions"));
 		Do ("click Next");
 		Assert.Equal ("level2", Application.loadedLevelName);
