@@ -180,11 +180,11 @@ public static class Scenes {
 
 	static void Level (string name) {
 		var a = new GameObject ("CurrentHeliActivation").AddComponent<CurrentHeliActivation> ();
-		a.Appache = PlayerHeli ("Gunship", 600, 60, 8);
-		a.Tiger = PlayerHeli ("Tiger", 700, 65, 8);
-		a.Cobra = PlayerHeli ("Cobra", 700, 70, 8);
-		a.Havoc = PlayerHeli ("Havoc", 1000, 80, 14);
-		a.Mi17 = PlayerHeli ("Mi17", 600, 40, 16);
+		a.Appache = PlayerHeli ("Gunship", 600, 60, 12);
+		a.Tiger = PlayerHeli ("Tiger", 700, 65, 16);
+		a.Cobra = PlayerHeli ("Cobra", 700, 70, 15);
+		a.Havoc = PlayerHeli ("Havoc", 1000, 80, 22);
+		a.Mi17 = PlayerHeli ("Mi17", 600, 40, 25);
 
 		GameObject controller = Obj ("GameController");
 		Pause p = controller.AddComponent<Pause> ();

@@ -179,7 +179,12 @@ public class MainMenuController : MonoBehaviour {
 			Havoc.SetActive (true);
 			currentheli=Havoc;
 		}		
-		else if (currentheli.name == "Cobra" && PlayerPrefs.GetInt("Mi17stat",0)==1) {
+		else if (currentheli.name == "Cobra" && PlayerPrefs.GetInt("Havocstat",0)==0 && PlayerPrefs.GetInt("Mi17stat",0)==0) {
+			
+			currentheli.SetActive (false);
+			Appache.SetActive (true);
+			currentheli=Appache;
+		} else if (currentheli.name == "Cobra" && PlayerPrefs.GetInt("Mi17stat",0)==1) {
 			
 			currentheli.SetActive (false);
 			Mi17.SetActive (true);
@@ -386,7 +391,8 @@ public class MainMenuController : MonoBehaviour {
 			Camera.main.GetComponent<AudioSource>().Play();
 		}
 		print (GameObject.Find("FighterAI").GetComponent<AudioSource>().isPlaying);
-		print (GameObject.Find("Mi24").GetComponent<AudioSource>().isPlaying);
+		if(GameObject.Find("Mi24"))
+			print (GameObject.Find("Mi24").GetComponent<AudioSource>().isPlaying);
 		if(PlayerPrefs.GetInt("sound",1)==1)
 		 AudioSource.PlayClipAtPoint (click, new Vector3(0,0,0));
 		

@@ -113,8 +113,9 @@ public class Pause : MonoBehaviour {
 	
 	public void unpause() // called when resume button is pressed
 	{
-		if(!Gameover && !MissionComplete && Time.timeScale==0)
+		if(!Gameover && !MissionComplete && p)
 	{
+		CancelInvoke("Timing");
 		print ("unpausen hide banner");
 		Time.timeScale=1;
 		

@@ -63,7 +63,7 @@ public class StoreController2 : MonoBehaviour
 			Price.text = tex + string.Empty;
 			Life.text = "Life = " + PlayerPrefs.GetInt("AppcheHP", 600);
 			Speed.text = "speed = " + PlayerPrefs.GetInt("AppcheTopSpeed", 60) + "%";
-			MissileCpacity.text = "Missiles = " + PlayerPrefs.GetInt("AppcheMissleCapacity", 8);
+			MissileCpacity.text = "Missiles = " + PlayerPrefs.GetInt("AppcheMissleCapacity", 12);
 			PriceTag.SetActive(false);
 		}
 		else if (HeliNum == 2)
@@ -73,7 +73,7 @@ public class StoreController2 : MonoBehaviour
 			Price.text = tex + "35000$";
 			Life.text = "Life = " + PlayerPrefs.GetInt("TigerHP", 700);
 			Speed.text = "speed = " + PlayerPrefs.GetInt("TigerTopSpeed", 65) + "%";
-			MissileCpacity.text = "Missiles = " + PlayerPrefs.GetInt("TigerMissleCapacity", 8);
+			MissileCpacity.text = "Missiles = " + PlayerPrefs.GetInt("TigerMissleCapacity", 16);
 		}
 		else if (HeliNum == 3)
 		{
@@ -82,25 +82,25 @@ public class StoreController2 : MonoBehaviour
 			Price.text = tex + "60000$";
 			Life.text = "Life = " + PlayerPrefs.GetInt("CobraHP", 700);
 			Speed.text = "speed = " + PlayerPrefs.GetInt("CobraTopSpeed", 70) + "%";
-			MissileCpacity.text = "Missiles = " + PlayerPrefs.GetInt("CobraMissleCapacity", 8);
+			MissileCpacity.text = "Missiles = " + PlayerPrefs.GetInt("CobraMissleCapacity", 15);
 		}
 		else if (HeliNum == 4)
 		{
 			CurrentHeli = Havoc;
 			tex = Price.text;
-			Price.text = tex + "85000$";
+			Price.text = tex + "100000$";
 			Life.text = "Life = " + PlayerPrefs.GetInt("HavocHP", 1000);
 			Speed.text = "speed = " + PlayerPrefs.GetInt("HavocTopSpeed", 80) + "%";
-			MissileCpacity.text = "Missiles = " + PlayerPrefs.GetInt("HavocMissleCapacity", 14);
+			MissileCpacity.text = "Missiles = " + PlayerPrefs.GetInt("HavocMissleCapacity", 22);
 		}
 		else if (HeliNum == 5)
 		{
 			CurrentHeli = Mi17;
 			tex = Price.text;
-			Price.text = tex + "100000$";
+			Price.text = tex + "150000$";
 			Life.text = "Life = " + PlayerPrefs.GetInt("Mi17HP", 600);
 			Speed.text = "speed = " + PlayerPrefs.GetInt("Mi17TopSpeed", 40) + "%";
-			MissileCpacity.text = "Missiles = " + PlayerPrefs.GetInt("Mi17MissleCapacity", 16);
+			MissileCpacity.text = "Missiles = " + PlayerPrefs.GetInt("Mi17MissleCapacity", 25);
 		}
 		// On entry the stored HeliNum is the one already in use, so it always opens with Play and
 		// Upgrade rather than Buy.
@@ -229,6 +229,7 @@ public class StoreController2 : MonoBehaviour
 		}
 		else if (CurrentHeli.name == "Text")
 		{
+			CommingSoon.SetActive(false);
 			Price.text = string.Empty;
 			Life.text = string.Empty;
 			Speed.text = string.Empty;

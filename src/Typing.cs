@@ -367,10 +367,10 @@ public class Typing : MonoBehaviour
     IEnumerator textplay()
     {
         // A leading space in a mission text counts as a letter and adds one step of delay.
+        objective.text = string.Empty;
         foreach (char c in mission.ToCharArray())
         {
-            // Each letter is added to whatever the Text already holds. Nothing here clears it
-            // before typing starts.
+            // The Text is cleared before typing starts, so each letter is added to this text alone.
             objective.text = objective.text + c;
             yield return new WaitForSeconds(0.05f);
 

@@ -29,6 +29,7 @@ public class missile : MonoBehaviour {
 		
    		if(col.gameObject.tag=="arms")
 			return;
+		else
 		{
 			ContactPoint contact=col.contacts[0];
 			GameObject exp= Instantiate(maxExplosion,contact.point,transform.rotation) as GameObject;

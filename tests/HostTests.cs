@@ -128,7 +128,7 @@ public class HostTests : EngineTest {
 		PlayerPrefs.SetInt ("cash", 35000);
 		Open ("storeScene2");
 		Assert.Equal ("Life = 800", Text ("Life"));
-		Assert.Equal ("Missiles = 8", Text ("MissileCpacity"));
+		Assert.Equal ("Missiles = 12", Text ("MissileCpacity"));
 		Assert.Equal ("play", Sprite ("Enter"));
 		Do ("click Tiger");
 		Assert.Equal ("Price: 35000$", Text ("Price"));
@@ -223,6 +223,11 @@ public class HostTests : EngineTest {
 		Do ("wait 3");
 		Assert.Equal (" You Have to Blast army Truck Before It reach to the destination!!", Text ("objective"));
 		Assert.False (Shown ("Typing").GetComponent<AudioSource> ().isPlaying);
+		GameObject typing = Shown ("Typing");
+		typing.SetActive (false);
+		typing.SetActive (true);
+		Do ("wait 4");
+		Assert.Equal (" You Have to Blast army Truck Before It reach to the destination!!", Text ("objective"));
 	}
 
 	[Fact]

@@ -101,6 +101,9 @@ public class ScriptTests : EngineTest {
 		Assert.NotNull (GameObject.Find ("Cub0"));
 		Assert.True (m == null);
 		Assert.NotNull (GameObject.Find ("Explosion(Clone)"));
+		Run (0.5f);
+		Assert.NotNull (GameObject.Find ("Cub0"));
+		Assert.NotNull (GameObject.Find ("Cub2"));
 	}
 
 	[Fact]
