@@ -36,8 +36,8 @@ public class missile : MonoBehaviour {
 		
 			for(int i=0; i<cubes.Length; i++){
 				if(cubes[i]!=null){
-				float j=Vector3.Distance(cubes[i].transform.position,contact.point);
-				if(j<20){
+				float distance=Vector3.Distance(cubes[i].transform.position,contact.point);
+				if(distance<20){
 					Destroy(cubes[i],.45f);}
 				}
 				}
